@@ -17,6 +17,7 @@ namespace Con_Hex2Bin {
         
         [STAThread()]
         public static void Main(string[] args) {
+            FileStream File = default(FileStream);
             try {
                 Console.WriteLine("======= .HEX TO .BIN V2 =========");
                 Console.WriteLine("Con_Hex2Bin.exe  [HEX.hex]  [BIN.bin]  [SIZE]");
@@ -29,13 +30,13 @@ namespace Con_Hex2Bin {
                 if ((bin_size > System.Int64.MaxValue)) {
                     throw new Exception("Size [" + bin_size.ToString() + "] Error!");
                 }
-                FileStream File = default(FileStream);
                 // FileMode.Create overwrites an existing output file.
                 File = new FileStream(bin_path.ToString(), System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 BinaryWriter BFile = default(BinaryWriter);
                 BFile = new BinaryWriter(File);
                 string[] BF = System.IO.File.ReadAllLines(hex_path.ToString());
-                byte[] B = new byte[20 + 1];
+                // A record's count field is one byte, so it holds at most 255 data bytes.
+                byte[] B = new byte[255 + 1];
                 string buf = "1";
                 string buf2 = "";
                 int len = 0;
@@ -49,8 +50,8 @@ namespace Con_Hex2Bin {
                 for (Tmp_INT = Information.LBound(BF, 1); Tmp_INT <= Information.UBound(BF, 1); Tmp_INT++) {
                     // Only type 00 data records, read from characters 7-8 of ":LLAAAATT", are
                     // written. Their address field is ignored, so bytes go out in file order with
-                    // no gaps.
-                    if ((BF[Tmp_INT].Substring(7, 2) == "00")) {
+                    // no gaps. Lines too short to hold a type, such as blank ones, are skipped.
+                    if ((BF[Tmp_INT].Length >= 9 && BF[Tmp_INT].Substring(7, 2) == "00")) {
                         string len8 = BF[Tmp_INT].Substring(1, 2);
                         len = System.Convert.ToInt32(len8, 16);
                         if ((len != 16)) {
@@ -93,10 +94,15 @@ namespace Con_Hex2Bin {
                 File.Close();
             }
             catch (Exception ex) {
-                // Errors are only printed. "End" still prints afterwards.
+                // Errors are printed, the output file is closed and the exit code is 1. "End" still
+                // prints afterwards.
                 ProjectData.SetProjectError(ex);
                 Exception ex2 = ex;
                 Console.WriteLine(ex2.ToString());
+                if (File != null) {
+                    File.Close();
+                }
+                Environment.ExitCode = 1;
                 ProjectData.ClearProjectError();
             }
             Console.WriteLine("======= End =========");

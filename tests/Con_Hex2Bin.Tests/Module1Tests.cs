@@ -41,13 +41,15 @@ namespace Con_Hex2Bin.Tests {
                 ":10000000000102030405060708090A0B0C0D0E0F78",
                 ":020000040000FA",
                 ":04001000A5B6C7D8C8",
+                ":20001400202122232425262728292A2B2C2D2E2F303132333435363738393A3B3C3D3E3FDC",
                 ":00000001FF");
             string bin = Path.Combine(dir, "out.bin");
 
-            string output = Run(hex, bin, "32");
+            string output = Run(hex, bin, "64");
 
             byte[] expected = Enumerable.Range(0, 16).Select(i => (byte)i)
                 .Concat(new byte[] { 0xA5, 0xB6, 0xC7, 0xD8 })
+                .Concat(Enumerable.Range(0x20, 32).Select(i => (byte)i))
                 .Concat(Enumerable.Repeat((byte)0xFF, 12)).ToArray();
             Assert.Equal(expected, File.ReadAllBytes(bin));
             Assert.DoesNotContain("Exception", output);
