@@ -24,17 +24,17 @@ namespace Con_Hex2Bin {
                 // If fewer than three arguments are given, this throws and the catch below prints
                 // the error.
                 Console.WriteLine(args[0] + "  " + args[1] + " " + args[2]);
-                hex_path = Conversions.ToString(args[0]);
-                bin_path = Conversions.ToString(args[1]);
+                hex_path = args[0];
+                bin_path = args[1];
                 bin_size = Conversions.ToLong(args[2]);
                 if ((bin_size > System.Int64.MaxValue)) {
                     throw new Exception("Size [" + bin_size.ToString() + "] Error!");
                 }
                 // FileMode.Create overwrites an existing output file.
-                File = new FileStream(bin_path.ToString(), System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                File = new FileStream(bin_path, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 BinaryWriter BFile = default(BinaryWriter);
                 BFile = new BinaryWriter(File);
-                string[] BF = System.IO.File.ReadAllLines(hex_path.ToString());
+                string[] BF = System.IO.File.ReadAllLines(hex_path);
                 // A record's count field is one byte, so it holds at most 255 data bytes.
                 byte[] B = new byte[255 + 1];
                 string buf = "1";
@@ -64,7 +64,7 @@ namespace Con_Hex2Bin {
                         for (k = 0; (k <= (len - 2)); k += 2) {
                             buf = buf2.Substring(k, 2);
                             // Prefixing "&H" makes the pair parse as hex, so "A5" gives 165.
-                            B[index] = Conversions.ToByte(Conversions.ToDecimal("&H" + Conversions.ToString(buf)));
+                            B[index] = Conversions.ToByte(Conversions.ToDecimal("&H" + buf));
                             index++;
                             // ADR counts bytes written so far, not the record's load address.
                             ADR++;
