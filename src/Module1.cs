@@ -17,7 +17,7 @@ namespace Con_Hex2Bin {
         
         [STAThread()]
         public static void Main(string[] args) {
-            FileStream File = default(FileStream);
+            FileStream File = null;
             try {
                 Console.WriteLine("======= .HEX TO .BIN V2 =========");
                 Console.WriteLine("Con_Hex2Bin.exe  [HEX.hex]  [BIN.bin]  [SIZE]");
@@ -32,8 +32,7 @@ namespace Con_Hex2Bin {
                 }
                 // FileMode.Create overwrites an existing output file.
                 File = new FileStream(bin_path, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                BinaryWriter BFile = default(BinaryWriter);
-                BFile = new BinaryWriter(File);
+                BinaryWriter BFile = new BinaryWriter(File);
                 string[] BF = System.IO.File.ReadAllLines(hex_path);
                 // A record's count field is one byte, so it holds at most 255 data bytes.
                 byte[] B = new byte[255 + 1];
@@ -43,8 +42,6 @@ namespace Con_Hex2Bin {
                 int index = 0;
                 int k = 0;
                 int kk = 0;
-                System.Text.ASCIIEncoding Tran = default(System.Text.ASCIIEncoding);
-                Tran = new System.Text.ASCIIEncoding();
                 int ADR = 0;
                 int Tmp_INT;
                 for (Tmp_INT = Information.LBound(BF, 1); Tmp_INT <= Information.UBound(BF, 1); Tmp_INT++) {
@@ -97,8 +94,7 @@ namespace Con_Hex2Bin {
                 // Errors are printed, the output file is closed and the exit code is 1. "End" still
                 // prints afterwards.
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                Console.WriteLine(ex2.ToString());
+                Console.WriteLine(ex.ToString());
                 if (File != null) {
                     File.Close();
                 }
