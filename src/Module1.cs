@@ -33,7 +33,7 @@ namespace Con_Hex2Bin {
                 // FileMode.Create overwrites an existing output file.
                 File = new FileStream(bin_path, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 BinaryWriter BFile = new BinaryWriter(File);
-                string[] BF = System.IO.File.ReadAllLines(hex_path);
+                string[] hex_lines = System.IO.File.ReadAllLines(hex_path);
                 // A record's count field is one byte, so it holds at most 255 data bytes.
                 byte[] B = new byte[255 + 1];
                 string buf = "1";
@@ -43,13 +43,13 @@ namespace Con_Hex2Bin {
                 int k = 0;
                 int kk = 0;
                 int ADR = 0;
-                int Tmp_INT;
-                for (Tmp_INT = Information.LBound(BF, 1); Tmp_INT <= Information.UBound(BF, 1); Tmp_INT++) {
+                int line_index;
+                for (line_index = Information.LBound(hex_lines, 1); line_index <= Information.UBound(hex_lines, 1); line_index++) {
                     // Only type 00 data records, read from characters 7-8 of ":LLAAAATT", are
                     // written. Their address field is ignored, so bytes go out in file order with
                     // no gaps. Lines too short to hold a type, such as blank ones, are skipped.
-                    if ((BF[Tmp_INT].Length >= 9 && BF[Tmp_INT].Substring(7, 2) == "00")) {
-                        string len8 = BF[Tmp_INT].Substring(1, 2);
+                    if ((hex_lines[line_index].Length >= 9 && hex_lines[line_index].Substring(7, 2) == "00")) {
+                        string len8 = hex_lines[line_index].Substring(1, 2);
                         len = System.Convert.ToInt32(len8, 16);
                         if ((len != 16)) {
                             Console.WriteLine("=======");
@@ -57,7 +57,7 @@ namespace Con_Hex2Bin {
                         // Each byte takes two hex characters, so a count of 0x10 reads 32
                         // characters from position 9 and leaves out the checksum.
                         len = checked(len * 2);
-                        buf2 = BF[Tmp_INT].Substring(9, len);
+                        buf2 = hex_lines[line_index].Substring(9, len);
                         for (k = 0; (k <= (len - 2)); k += 2) {
                             buf = buf2.Substring(k, 2);
                             // Prefixing "&H" makes the pair parse as hex, so "A5" gives 165.
